@@ -38,9 +38,9 @@ public class spawner : MonoBehaviour {
 			}
 			else {
 				var scorePoint = GameObject.Find ("score");
-				var scoreint = scorePoint.GetComponent<Text> ().text;
+				var scoreText = scorePoint.GetComponent<Text> ().text;
 				int scorenumber;
-				int.TryParse (scoreint, out scorenumber);
+				int.TryParse (scoreText, out scorenumber);
 				scorenumber = scorenumber + 10;
 				GameObject.Find ("score").GetComponent<Text> ().text = scorenumber.ToString();
 			}
